@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Input;
 using ProjectMercury.Emitters;
-using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 using ProjectMercury;
 using Microsoft.Xna.Framework.Media;

@@ -10,8 +10,6 @@ using Microsoft.Xna.Framework.Media;
 // Project Mercury
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using ProjectMercury.Initializers;
-using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 
 namespace WindowsGame4

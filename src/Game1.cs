@@ -9,7 +9,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using ProjectMercury;
 using ProjectMercury.Emitters;
-using ProjectMercury.Modifiers;
 using ProjectMercury.Renderers;
 using System.Threading;
 using System.IO.IsolatedStorage;

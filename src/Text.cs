@@ -396,7 +396,7 @@ namespace WindowsGame4
             // NonPremultiplied blending is needed because the colour carries straight alpha; with
             // the default state the fade would just darken.
             TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            TextBatch.DrawString(Font1, "Level Up!!!", CorrecRec, new Color(255, 216, 0, (byte)MathHelper.Clamp(AlphaCorrect, 0, 255)));
+            TextBatch.DrawString(Font1, "Level Up!!!", CorrecRec, new Color(255, 216, 0, (int)MathHelper.Clamp(AlphaCorrect, 0, 255)));
             TextBatch.End();
         }
 
@@ -405,7 +405,7 @@ namespace WindowsGame4
             AlphaWrong -= 5;
             CorrecRec.Y -= 1;
             TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            TextBatch.DrawString(Font1, "Wrong!!!", CorrecRec, new Color(255, 255, 255, (byte)MathHelper.Clamp(AlphaWrong, 0, 255)));
+            TextBatch.DrawString(Font1, "Wrong!!!", CorrecRec, new Color(255, 255, 255, (int)MathHelper.Clamp(AlphaWrong, 0, 255)));
             TextBatch.End();
         }
 
