@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Threading;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using WindowsGame4;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WindowsGame4.Tests
+{
+    /// <summary>
+    /// The real Game1 run as the controller stand-in runs it (Run with a KeyPad component), on a
+    /// thread of its own that stops at every frame until the test steps it. The KeyPad presses
+    /// the buttons the test holds. Saved data goes to a fresh folder unless one is given.
+    /// </summary>
+    public sealed class GameSession : IDisposable
+    {
+        public Game1 Game;
+        public readonly string SaveFolder;
+        readonly Driver pad;
+        readonly Thread thread;
+        readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+        Exception failure;
+
+        public GameSession(string saveFolder = null)
+        {
+            SaveFolder = saveFolder ?? Directory.CreateTempSubdirectory("windowsgame4-").FullName;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", SaveFolder);
+            pad = new Driver();
+            thread = new Thread(() =>
+            {
+                try
+                {
+                    using (Game = new Game1())
+                    {
+                        pad.Attach(Game);
+                        Game.IsFixedTimeStep = false;
+                        Game.Run();
+                    }
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                ended.Set();
+            });
+            thread.Start();
+            Wait();
+        }
+
+        public bool Exited
+        {
+            get { return ended.IsSet; }
+        }
+
+        /// <summary>Runs the given number of frames.</summary>
+        public void Step(int frames = 1)
+        {
+            for (int i = 0; i < frames && !Exited; i++)
+            {
+                pad.Go.Release();
+                Wait();
+            }
+        }
+
+        void Wait()
+        {
+            WaitHandle.WaitAny(new[] { pad.Done.AvailableWaitHandle, ended.WaitHandle }, 60000);
+            if (!Exited)
+            {
+                pad.Done.Wait();
+            }
+            if (failure != null)
+            {
+                throw new Exception("The game failed", failure);
+            }
+        }
+
+        /// <summary>Holds these buttons from the next frame on (none releases all).</summary>
+        public void Hold(params Buttons[] buttons)
+        {
+            Buttons held = 0;
+            foreach (Buttons button in buttons)
+            {
+                held |= button;
+            }
+            pad.Held = new GamePadState(Vector2.Zero, Vector2.Zero, 0, 0, held);
+        }
+
+        public void Hold(GamePadState state)
+        {
+            pad.Held = state;
+        }
+
+        /// <summary>Presses and releases a button, a few frames each.</summary>
+        public void Press(Buttons button)
+        {
+            Hold(button);
+            Step(3);
+            Hold();
+            Step(3);
+        }
+
+        public T OnGameThread<T>(Func<T> work)
+        {
+            T result = default(T);
+            pad.Work = () => result = work();
+            Step();
+            return result;
+        }
+
+        /// <summary>The last frame drawn, as Present left it in the back buffer.</summary>
+        public Color[] Screen()
+        {
+            return OnGameThread(() =>
+            {
+                Color[] data = new Color[Game.GraphicsDevice.PresentationParameters.BackBufferWidth * Game.GraphicsDevice.PresentationParameters.BackBufferHeight];
+                Game.GraphicsDevice.GetBackBufferData(data);
+                return data;
+            });
+        }
+
+        /// <summary>Steps from start-up through the 400-frame intro to the title.</summary>
+        public void ToTitle()
+        {
+            Step(420);
+        }
+
+        public void Dispose()
+        {
+            if (!Exited)
+            {
+                pad.Work = () => { Game.Exit(); return; };
+                while (!Exited)
+                {
+                    pad.Go.Release();
+                    ended.Wait(100);
+                }
+            }
+            thread.Join();
+        }
+
+        /// <summary>The controller stand-in, stopping once a frame for the test.</summary>
+        sealed class Driver
+        {
+            public readonly SemaphoreSlim Go = new SemaphoreSlim(0);
+            public readonly SemaphoreSlim Done = new SemaphoreSlim(0);
+            public GamePadState Held;
+            public Action Work;
+
+            public void Attach(Game game)
+            {
+                game.Components.Add(new Pad(game, this));
+            }
+
+            sealed class Pad : KeyPad.KeyPad
+            {
+                readonly Driver driver;
+                TimeSpan lastFrame = TimeSpan.MinValue;
+
+                public Pad(Game game, Driver driver)
+                    : base(game)
+                {
+                    this.driver = driver;
+                }
+
+                protected override GamePadState Read()
+                {
+                    return driver.Held;
+                }
+
+                public override void Update(GameTime gameTime)
+                {
+                    // Game1 can call base.Update twice in one frame; the frame stops only once.
+                    if (gameTime.TotalGameTime != lastFrame)
+                    {
+                        lastFrame = gameTime.TotalGameTime;
+                        driver.Done.Release();
+                        driver.Go.Wait();
+                        while (driver.Work != null)
+                        {
+                            Action work = driver.Work;
+                            driver.Work = null;
+                            work();
+                            driver.Done.Release();
+                            driver.Go.Wait();
+                        }
+                    }
+                    base.Update(gameTime);
+                }
+            }
+        }
+    }
+}
