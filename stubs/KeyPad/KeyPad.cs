@@ -1,11 +1,14 @@
 // Controller stand-in: an SDL virtual game controller (in Debian's libSDL2) that MonoGame reads
 // as the Xbox 360 controller on player one, its buttons and sticks set each frame from the
 // keyboard. Enter = Start, Backspace = Back, Z = A, X = B, C = X, V = Y, Q = LB, E = RB,
-// 1 = LT, 3 = RT, arrow keys = D-pad, W/A/S/D = right stick.
+// 1 = LT, 3 = RT, arrow keys = D-pad, W/A/S/D = right stick. A left click stands in for a tap on
+// a 480x800 touch screen.
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Input.Touch;
 
 namespace KeyPad
 {
@@ -17,6 +20,8 @@ namespace KeyPad
         [DllImport(Sdl)] static extern IntPtr SDL_JoystickOpen(int deviceIndex);
         [DllImport(Sdl)] static extern int SDL_JoystickSetVirtualAxis(IntPtr joystick, int axis, short value);
         [DllImport(Sdl)] static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
+        [DllImport(Sdl)] static extern void SDL_JoystickClose(IntPtr joystick);
+        [DllImport(Sdl)] static extern int SDL_JoystickDetachVirtual(int deviceIndex);
 
         // SDL's default mapping for a virtual game controller: button n is SDL's controller
         // button n (a:b0, b:b1, x:b2, y:b3, back:b4, guide:b5, start:b6, leftstick:b7,
@@ -37,7 +42,13 @@ namespace KeyPad
             (Keys.Up, Buttons.DPadUp), (Keys.Down, Buttons.DPadDown), (Keys.Left, Buttons.DPadLeft), (Keys.Right, Buttons.DPadRight)
         };
 
+        // MonoGame's DesktopGL reads no touch device and turns no mouse click into a touch, so
+        // clicks are handed to its touch panel through its own (internal) entry for touch events.
+        static readonly MethodInfo AddTouchEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) }, null);
+
+        int device;
         IntPtr joystick;
+        ButtonState lastClick;
 
         public KeyPad(Game game)
             : base(game)
@@ -46,13 +57,20 @@ namespace KeyPad
 
         public override void Initialize()
         {
-            joystick = SDL_JoystickOpen(SDL_JoystickAttachVirtual(GameControllerType, 6, SdlButtons.Length, 0));
+            device = SDL_JoystickAttachVirtual(GameControllerType, 6, SdlButtons.Length, 0);
+            joystick = SDL_JoystickOpen(device);
             base.Initialize();
         }
 
         public override void Update(GameTime gameTime)
         {
             Press(Read());
+            MouseState mouse = Mouse.GetState();
+            if (mouse.LeftButton != lastClick)
+            {
+                Touch(new Vector2(mouse.X, mouse.Y), mouse.LeftButton == ButtonState.Pressed);
+                lastClick = mouse.LeftButton;
+            }
             base.Update(gameTime);
         }
 
@@ -91,6 +109,27 @@ namespace KeyPad
             SDL_JoystickSetVirtualAxis(joystick, 3, Scale(-state.ThumbSticks.Right.Y));
             SDL_JoystickSetVirtualAxis(joystick, 4, Scale(state.Triggers.Left));
             SDL_JoystickSetVirtualAxis(joystick, 5, Scale(state.Triggers.Right));
+        }
+
+        /// <summary>A finger put down on, or lifted from, the window at this point.</summary>
+        public void Touch(Vector2 position, bool down)
+        {
+            // Set here, since the game's graphics mode change puts back the window's size.
+            TouchPanel.DisplayWidth = 480;
+            TouchPanel.DisplayHeight = 800;
+            AddTouchEvent.Invoke(null, new object[] { 1, down ? TouchLocationState.Pressed : TouchLocationState.Released, position });
+        }
+
+        /// <summary>Unplugs the virtual controller.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (joystick != IntPtr.Zero)
+            {
+                SDL_JoystickClose(joystick);
+                SDL_JoystickDetachVirtual(device);
+                joystick = IntPtr.Zero;
+            }
+            base.Dispose(disposing);
         }
 
         static short Scale(float value)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Microsoft.Xna.Framework;
@@ -12,16 +14,39 @@ using Xunit;
 namespace WindowsGame4.Tests
 {
     /// <summary>
-    /// The real Game1 run as the controller stand-in runs it (Run with a KeyPad component), on a
-    /// thread of its own that stops at every frame until the test steps it. The KeyPad presses
+    /// The real Game1 run as the controller stand-in runs it (Run with a KeyPad component), on the
+    /// game thread, which stops at every frame until the test steps it. The KeyPad presses
     /// the buttons the test holds. Saved data goes to a fresh folder unless one is given.
     /// </summary>
     public sealed class GameSession : IDisposable
     {
+        // MonoGame takes the first thread that uses it as its only UI thread, so every game of
+        // the test run is run on this one.
+        static readonly BlockingCollection<Action> GameThreadWork = StartGameThread();
+
+        static BlockingCollection<Action> StartGameThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action run in work.GetConsumingEnumerable())
+                {
+                    run();
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+            return work;
+        }
+
+        // A game is never disposed: disposing quits SDL, and Mesa crashes when SDL then opens the
+        // display again for the next game. Finished games are kept here so that no finalizer
+        // disposes them either.
+        static readonly List<Game1> FinishedGames = new List<Game1>();
+
         public Game1 Game;
         public readonly string SaveFolder;
         readonly Driver pad;
-        readonly Thread thread;
         readonly ManualResetEventSlim ended = new ManualResetEventSlim();
         Exception failure;
 
@@ -30,24 +55,24 @@ namespace WindowsGame4.Tests
             SaveFolder = saveFolder ?? Directory.CreateTempSubdirectory("windowsgame4-").FullName;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", SaveFolder);
             pad = new Driver();
-            thread = new Thread(() =>
+            GameThreadWork.Add(() =>
             {
                 try
                 {
-                    using (Game = new Game1())
-                    {
-                        pad.Attach(Game);
-                        Game.IsFixedTimeStep = false;
-                        Game.Run();
-                    }
+                    Game = new Game1();
+                    FinishedGames.Add(Game);
+                    pad.Attach(Game);
+                    Game.IsFixedTimeStep = false;
+                    Game.Run();
                 }
                 catch (Exception e)
                 {
                     failure = e;
                 }
+                // Unplugs the virtual controller, so that the next game's is player one.
+                pad.Component.Dispose();
                 ended.Set();
             });
-            thread.Start();
             Wait();
         }
 
@@ -140,7 +165,6 @@ namespace WindowsGame4.Tests
                     ended.Wait(100);
                 }
             }
-            thread.Join();
         }
 
         /// <summary>The controller stand-in, stopping once a frame for the test.</summary>
@@ -151,9 +175,12 @@ namespace WindowsGame4.Tests
             public GamePadState Held;
             public Action Work;
 
+            public KeyPad.KeyPad Component;
+
             public void Attach(Game game)
             {
-                game.Components.Add(new Pad(game, this));
+                Component = new Pad(game, this);
+                game.Components.Add(Component);
             }
 
             sealed class Pad : KeyPad.KeyPad

@@ -8,16 +8,19 @@ namespace WindowsGame4.Tests
     {
         const int Width = 640;
 
-        /// <summary>How many pixels in the area are within 40 of the colour on every channel.</summary>
-        public static int Count(Color[] screen, Rectangle area, Color colour)
+        public static readonly Func<Color, bool> White = c => c.R > 215 && c.G > 215 && c.B > 215;
+        public static readonly Func<Color, bool> Light = c => c.R > 150 && c.G > 190 && c.B > 190;
+        public static readonly Func<Color, bool> Red = c => c.R > 100 && c.G < 30 && c.B < 30;
+
+        /// <summary>How many pixels in the area match.</summary>
+        public static int Count(Color[] screen, Rectangle area, Func<Color, bool> match)
         {
             int count = 0;
             for (int y = area.Top; y < area.Bottom; y++)
             {
                 for (int x = area.Left; x < area.Right; x++)
                 {
-                    Color pixel = screen[y * Width + x];
-                    if (Math.Abs(pixel.R - colour.R) < 40 && Math.Abs(pixel.G - colour.G) < 40 && Math.Abs(pixel.B - colour.B) < 40)
+                    if (match(screen[y * Width + x]))
                     {
                         count++;
                     }
