@@ -21,8 +21,8 @@ namespace WindowsGame4
         protected override void Update(GameTime gameTime)
         {
 
-            // TrialSwitch is only refreshed by TrialMethod near the end of Update, so the menu
-            // sees the trial state from the previous frame.
+            // TrialSwitch is refreshed by TrialMethod near the end of Update (and once in
+            // Initialize), so the menu sees the trial state from the previous frame.
             Menuinst.TrialMode = TrialSwitch;
 
             Oncominginst.BossMode = BossMode;
@@ -687,6 +687,9 @@ namespace WindowsGame4
 
             if (Pause == false)
             {
+                // However the pause ended (Start, A restarting the run, Back to the menu), the
+                // next pause counts from 0 again.
+                PauseTick = 0;
                 LoadEnemy(gameTime);
             }
 

@@ -566,14 +566,13 @@ namespace WindowsGame4
                                             {
                                                 {
                                                     GamePadState gamePadChoice = GamePad.GetState(controllingPlayer);
-                                                    // Start on this entry does not set GameMode, while A
-                                                    // sets it to 1. Start therefore keeps whatever mode
-                                                    // was chosen before.
+                                                    // Start and A on this entry both set GameMode to 1.
                                                     if (gamePadChoice.Buttons.Start == ButtonState.Pressed)
                                                     {
                                                         if (previousGamePadState.Buttons.Start == ButtonState.Released)
                                                         {
                                                             Chosen.Play();
+                                                            GameMode = 1;
                                                             // The level and music screen (MenuTick 2) is only
                                                             // offered when the game controls MediaPlayer. If the
                                                             // user's own music is playing, the game starts

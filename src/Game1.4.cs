@@ -198,8 +198,7 @@ namespace WindowsGame4
                     {
                         Destroy.Play();
                         Rivalinst.Geisha2Rec.Y = 1000;
-                        // Both geishas set the same EnemyHit[1] flag.
-                        Rivalinst.EnemyHit[1] = true;
+                        Rivalinst.EnemyHit[2] = true;
                         if (Rivalinst.Boss1On == false && Rivalinst.Boss2On == false)
                         {
                             Textinst.IntScore = Textinst.IntScore + 100;
@@ -543,7 +542,7 @@ namespace WindowsGame4
                 }
                 x += 1;
             }
-            while (x < Rivalinst.BirdAmount);
+            while (x <= Rivalinst.BirdAmount);
             x = 0;
 
             //Other Types of Enemies Collision. Geishas, Ninjas, Boss
@@ -634,7 +633,7 @@ namespace WindowsGame4
                 }
                 x += 1;
             }
-            while (x < Rivalinst.SpriteCount);
+            while (x <= Rivalinst.SpriteCount);
 
             //Collision with Player
             if (CollisionDetect == true)

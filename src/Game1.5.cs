@@ -189,7 +189,7 @@ namespace WindowsGame4
                 Oncominginst.BombCount = 1;
             }
             Rivalinst.PowerUpOn = false;
-            Textinst.AlphaCorrect = 0;
+            Textinst.AlphaCorrect = 255;
             Rivalinst.NinjaSwitch = false;
 
             LevelupSet = 0;

@@ -726,7 +726,7 @@ namespace WindowsGame4
             }
             if (Menuinst.DuoOn) { Textinst.DuoMultiplyer = 1.5f; } else { Textinst.DuoMultiplyer = 0f; }
             if (Menuinst.ReverseOn) { Textinst.ReverseMultiplyer = 1.5f; } else { Textinst.ReverseMultiplyer = 0f; }
-            if (!Menuinst.BegginerOn) { Textinst.ReverseMultiplyer = 1.5f; } else { Textinst.BegginerMultiplyer = 0f;}
+            if (!Menuinst.BegginerOn) { Textinst.BegginerMultiplyer = 1.5f; } else { Textinst.BegginerMultiplyer = 0f;}
             // Score drawing sits here so it is drawn in the same pass as the enemies.
             Textinst.PlayerScore(TextBatch); //Must be in enemy
 

@@ -282,6 +282,8 @@ namespace WindowsGame4
             // initialised together with the other components. The Guide and MediaPlayer checks
             // below depend on it.
             Components.Add(new GamerServicesComponent(this));
+            // The trial state is read before the first frame's unlock checks use it.
+            TrialMethod();
             // 333333 ticks is 33.3333 ms, at 10,000,000 ticks per second, which gives about 30
             // updates per second. RunGameSpeed holds the same number.
             TargetElapsedTime = TimeSpan.FromTicks(333333);

@@ -271,9 +271,7 @@ namespace WindowsGame4
                         }
                         if (SpriteRandom >= 500)
                         {
-                            // This branch uses BossRec2.Height while placing the shot against
-                            // BossRec.
-                            Pattern2Rec[i].Y = BossRec.Y + BossRec2.Height / 2;
+                            Pattern2Rec[i].Y = BossRec.Y + BossRec.Height / 2;
                             Pattern2Rec[i].X = BossRec.X + 70;
                         }
                         seed++;

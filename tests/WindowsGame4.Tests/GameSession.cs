@@ -2,9 +2,12 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
+using System.Reflection;
 using System.Threading;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using WindowsGame4;
 using Xunit;
@@ -16,7 +19,8 @@ namespace WindowsGame4.Tests
     /// <summary>
     /// The real Game1 run as the controller stand-in runs it (Run with a KeyPad component), on the
     /// game thread, which stops at every frame until the test steps it. The KeyPad presses
-    /// the buttons the test holds. Saved data goes to a fresh folder unless one is given.
+    /// the buttons the test holds. Saved data starts empty unless kept from the last session,
+    /// and the game is in its trial unless the test buys the full version.
     /// </summary>
     public sealed class GameSession : IDisposable
     {
@@ -26,6 +30,8 @@ namespace WindowsGame4.Tests
 
         static BlockingCollection<Action> StartGameThread()
         {
+            // The isolated storage that SaveGame writes to lives under XDG_DATA_HOME here.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory("windowsgame4-").FullName);
             BlockingCollection<Action> work = new BlockingCollection<Action>();
             Thread thread = new Thread(() =>
             {
@@ -45,15 +51,17 @@ namespace WindowsGame4.Tests
         static readonly List<Game1> FinishedGames = new List<Game1>();
 
         public Game1 Game;
-        public readonly string SaveFolder;
         readonly Driver pad;
         readonly ManualResetEventSlim ended = new ManualResetEventSlim();
         Exception failure;
 
-        public GameSession(string saveFolder = null)
+        public GameSession(bool fullVersion = false, bool keepSaves = false)
         {
-            SaveFolder = saveFolder ?? Directory.CreateTempSubdirectory("windowsgame4-").FullName;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", SaveFolder);
+            if (!keepSaves)
+            {
+                ClearSaves();
+            }
+            Guide.IsTrialMode = !fullVersion;
             pad = new Driver();
             GameThreadWork.Add(() =>
             {
@@ -148,10 +156,72 @@ namespace WindowsGame4.Tests
             });
         }
 
+        public static void ClearSaves()
+        {
+            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                store.Remove();
+            }
+        }
+
         /// <summary>Steps from start-up through the 400-frame intro to the title.</summary>
         public void ToTitle()
         {
             Step(420);
+        }
+
+        /// <summary>From start-up to the main menu, its entries shown.</summary>
+        public void ToMainMenu()
+        {
+            ToTitle();
+            Press(Buttons.Start);
+            Step(30);
+        }
+
+        /// <summary>From the main menu, A on the entry (1 Arcade, 2 Tempus) opens the level select.</summary>
+        public void ToLevelSelect(int entry)
+        {
+            for (int i = 1; i < entry; i++)
+            {
+                Press(Buttons.DPadDown);
+            }
+            Press(Buttons.A);
+            Step(12);
+        }
+
+        /// <summary>Through the level select's three pages with A, then through the count-in.</summary>
+        public void StartPlay()
+        {
+            Press(Buttons.A);
+            Press(Buttons.A);
+            Press(Buttons.A);
+            Step(130);
+        }
+
+        /// <summary>One of the game's parts (Rivalinst, Textinst, Oncominginst, ...), which Game1 keeps private.</summary>
+        public T Part<T>(string field)
+        {
+            return (T)typeof(Game1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game);
+        }
+
+        public Rival Rival
+        {
+            get { return Part<Rival>("Rivalinst"); }
+        }
+
+        public Text Text
+        {
+            get { return Part<Text>("Textinst"); }
+        }
+
+        public Oncoming Ship
+        {
+            get { return Part<Oncoming>("Oncominginst"); }
+        }
+
+        internal Menu Menu
+        {
+            get { return Part<Menu>("Menuinst"); }
         }
 
         public void Dispose()
