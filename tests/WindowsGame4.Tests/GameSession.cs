@@ -198,10 +198,61 @@ namespace WindowsGame4.Tests
             Step(130);
         }
 
+        /// <summary>Pulls the controller out.</summary>
+        public void Unplug()
+        {
+            OnGameThread(() =>
+            {
+                pad.Component.Dispose();
+                return 0;
+            });
+        }
+
+        /// <summary>A tap at this point of the window, through the controller stand-in's touch.</summary>
+        public void Tap(int x, int y)
+        {
+            OnGameThread(() =>
+            {
+                pad.Component.Touch(new Vector2(x, y), true);
+                return 0;
+            });
+            Step(2);
+            OnGameThread(() =>
+            {
+                pad.Component.Touch(new Vector2(x, y), false);
+                return 0;
+            });
+            Step(2);
+        }
+
+        /// <summary>The int that a SaveGame file holds, or null where there is no file.</summary>
+        public static int? ReadSave(string file)
+        {
+            using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                if (!store.FileExists(file))
+                {
+                    return null;
+                }
+                using (Stream stream = store.OpenFile(file, FileMode.Open))
+                {
+                    byte[] data = new byte[4];
+                    stream.ReadExactly(data, 0, 4);
+                    return BitConverter.ToInt32(data, 0);
+                }
+            }
+        }
+
         /// <summary>One of the game's parts (Rivalinst, Textinst, Oncominginst, ...), which Game1 keeps private.</summary>
         public T Part<T>(string field)
         {
             return (T)typeof(Game1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game);
+        }
+
+        /// <summary>Sets one of Game1's private fields, to stage a moment of play.</summary>
+        public void Stage(string field, object value)
+        {
+            typeof(Game1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Game, value);
         }
 
         public Rival Rival
