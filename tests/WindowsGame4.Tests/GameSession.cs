@@ -243,6 +243,14 @@ namespace WindowsGame4.Tests
             }
         }
 
+        /// <summary>From start-up into play on the entry's first mode (Classic), after the count-in.</summary>
+        public void ToPlay(int entry = 1)
+        {
+            ToMainMenu();
+            ToLevelSelect(entry);
+            StartPlay();
+        }
+
         /// <summary>One of the game's parts (Rivalinst, Textinst, Oncominginst, ...), which Game1 keeps private.</summary>
         public T Part<T>(string field)
         {

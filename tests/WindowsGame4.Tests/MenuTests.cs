@@ -125,9 +125,7 @@ namespace WindowsGame4.Tests
             }
             using (GameSession session = new GameSession(fullVersion: true))
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 session.Stage("GameLoop", 6);
                 session.Step(100);
                 Assert.False(session.Game.ShowBuyScreen);

@@ -7,16 +7,8 @@ namespace WindowsGame4.Tests
 {
     public class ParticleTests
     {
-        static void StepUntil(GameSession session, System.Func<bool> done)
-        {
-            for (int i = 0; i < 3000 && !done(); i++)
-            {
-                session.Step();
-            }
-        }
-
         [Fact]
-        public void MenuKillAndDeathReleaseParticlesThatAgeOutOrAreReset()
+        public void MenuAndDeathReleaseParticlesThatAgeOutOrAreReset()
         {
             using (GameSession session = new GameSession())
             {
@@ -24,23 +16,25 @@ namespace WindowsGame4.Tests
                 Assert.True(session.Menu.myEffect3.ActiveParticlesCount > 0);
                 session.ToLevelSelect(1);
                 session.StartPlay();
-
-                // A bomb kills the second geisha: "Blow" in its slot, aged out in time.
-                session.Text.IntScore = session.Game.LevelUpAmount + 1;
-                session.Step(5);
                 Rival rival = session.Rival;
-                rival.GeishaRec.Y = -100;
-                rival.Geisha2Rec = new Rectangle(300, 100, 40, 40);
-                session.Press(Buttons.B);
-                ParticleEffect blow = rival.myEffect[2];
-                Assert.True(blow.ActiveParticlesCount > 0);
-                StepUntil(session, () => blow.ActiveParticlesCount == 0);
-                Assert.Equal(0, blow.ActiveParticlesCount);
+                ParticleEffect blast = session.Part<ParticleEffect>("Explosion");
 
-                // A death: "ShipBlast", ended by the restart from the pause screen.
+                // A death: "ShipBlast", aged out in time.
                 rival.BirdRec[rival.BirdAmount] = new Rectangle(0, 0, 640, 480);
                 session.Step(2);
-                ParticleEffect blast = session.Part<ParticleEffect>("Explosion");
+                rival.BirdRec[rival.BirdAmount].Y = 10000;
+                Assert.True(blast.ActiveParticlesCount > 0);
+                for (int i = 0; i < 3000 && blast.ActiveParticlesCount > 0; i++)
+                {
+                    session.Step();
+                }
+                Assert.Equal(0, blast.ActiveParticlesCount);
+
+                // Another, ended at once by the restart from the pause screen.
+                session.Step(100);
+                rival.BirdRec[rival.BirdAmount] = new Rectangle(0, 0, 640, 480);
+                session.Step(2);
+                rival.BirdRec[rival.BirdAmount].Y = 10000;
                 Assert.True(blast.ActiveParticlesCount > 0);
                 session.Press(Buttons.Start);
                 session.Press(Buttons.A);

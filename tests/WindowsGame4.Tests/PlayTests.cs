@@ -57,9 +57,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 Oncoming ship = session.Ship;
                 Assert.True(session.Text.StartGame);
                 Assert.Equal(3, session.Text.IntLives);
@@ -98,10 +96,8 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(2);
+                session.ToPlay(2);
                 Assert.Equal(2, session.Game.GameMode);
-                session.StartPlay();
                 int start = session.Text.IntTimer;
                 session.Step(100);
                 Assert.True(session.Text.IntTimer < start);
@@ -186,9 +182,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 Color playing = session.Screen()[240 * 640 + 320];
                 session.Press(Buttons.Start);
                 Assert.True(session.Game.Pause);

@@ -13,9 +13,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 // Normal (Beginner off) scores x1.5.
                 session.Text.IntScore = 2000;
                 session.Text.IntLives = -1;
@@ -38,9 +36,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession(fullVersion: true))
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 // The unlock banner is drawn at (250, 400, 120, 45).
                 Color before = session.Screen()[420 * 640 + 310];
                 session.Game.HyperTrophyTick = 5;

@@ -40,9 +40,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 // The first level-up brings the geishas in.
                 session.Text.IntScore = session.Game.LevelUpAmount + 1;
                 session.Step(5);
@@ -52,6 +50,9 @@ namespace WindowsGame4.Tests
                 session.Press(Buttons.B);
                 Assert.True(rival.EnemyHit[2]);
                 Assert.False(rival.EnemyHit[1]);
+                // Its "Blow" particles are released in the second geisha's slot.
+                Assert.True(rival.myEffect[2].ActiveParticlesCount > 0);
+                Assert.Equal(0, rival.myEffect[1].ActiveParticlesCount);
             }
         }
 
@@ -60,9 +61,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 session.Press(Buttons.Start);
                 Assert.True(session.Game.Pause);
                 session.Press(Buttons.A);
@@ -101,9 +100,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 stage(session.Rival);
                 session.Step();
                 return session.Game.CollisionDetect;
@@ -115,9 +112,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 session.Text.IntScore = session.Game.LevelUpAmount + 1;
                 session.Step(5);
                 Assert.True(Screen.Count(session.Screen(), new Rectangle(0, 150, 640, 330), Screen.Yellow) > 20);
@@ -129,9 +124,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.StartPlay();
+                session.ToPlay();
                 Rival rival = session.Rival;
                 rival.Boss3On = true;
                 rival.BossColor.A = 255;
