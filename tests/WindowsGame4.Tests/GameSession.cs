@@ -243,6 +243,29 @@ namespace WindowsGame4.Tests
             }
         }
 
+        /// <summary>
+        /// From start-up to Arcade's Classic with the modifiers on page 2 of the level select
+        /// that are named (0 Beginner, 1 Duo, 2 Reverse) switched on, after the count-in.
+        /// </summary>
+        public void ToPlayWith(params int[] modifiers)
+        {
+            ToMainMenu();
+            ToLevelSelect(1);
+            Press(Buttons.A);
+            int row = 0;
+            foreach (int modifier in modifiers)
+            {
+                for (; row < modifier; row++)
+                {
+                    Press(Buttons.DPadDown);
+                }
+                Press(Buttons.DPadRight);
+            }
+            Press(Buttons.A);
+            Press(Buttons.A);
+            Step(130);
+        }
+
         /// <summary>From start-up into play on the entry's first mode (Classic), after the count-in.</summary>
         public void ToPlay(int entry = 1)
         {

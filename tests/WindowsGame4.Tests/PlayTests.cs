@@ -143,15 +143,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.Press(Buttons.A);
-                session.Press(Buttons.DPadRight);
-                session.Press(Buttons.DPadDown);
-                session.Press(Buttons.DPadRight);
-                session.Press(Buttons.A);
-                session.Press(Buttons.A);
-                session.Step(130);
+                session.ToPlayWith(0, 1);
                 // Beginner takes away its x1.5, Duo adds one.
                 Assert.Equal(1.5f, session.Text.TotalMulti);
                 int second = session.Ship.Position3;
@@ -161,15 +153,7 @@ namespace WindowsGame4.Tests
             }
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.Press(Buttons.A);
-                session.Press(Buttons.DPadDown);
-                session.Press(Buttons.DPadDown);
-                session.Press(Buttons.DPadRight);
-                session.Press(Buttons.A);
-                session.Press(Buttons.A);
-                session.Step(130);
+                session.ToPlayWith(2);
                 int first = session.Ship.Position;
                 session.Hold(Buttons.DPadRight);
                 session.Step(10);

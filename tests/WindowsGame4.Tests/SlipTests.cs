@@ -22,15 +22,7 @@ namespace WindowsGame4.Tests
         {
             using (GameSession session = new GameSession())
             {
-                session.ToMainMenu();
-                session.ToLevelSelect(1);
-                session.Press(Buttons.A);
-                session.Press(Buttons.DPadDown);
-                session.Press(Buttons.DPadDown);
-                session.Press(Buttons.DPadRight);
-                session.Press(Buttons.A);
-                session.Press(Buttons.A);
-                session.Step(130);
+                session.ToPlayWith(2);
                 Assert.Equal(3f, session.Text.TotalMulti);
             }
         }
