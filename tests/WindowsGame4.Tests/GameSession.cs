@@ -178,14 +178,20 @@ namespace WindowsGame4.Tests
             Step(30);
         }
 
-        /// <summary>From the main menu, A on the entry (1 Arcade, 2 Tempus) opens the level select.</summary>
-        public void ToLevelSelect(int entry)
+        /// <summary>From the main menu, Down to the entry (1 Arcade ... 5 Exit) and A on it.</summary>
+        public void ChooseEntry(int entry)
         {
             for (int i = 1; i < entry; i++)
             {
                 Press(Buttons.DPadDown);
             }
             Press(Buttons.A);
+        }
+
+        /// <summary>From the main menu, A on the entry (1 Arcade, 2 Tempus) opens the level select.</summary>
+        public void ToLevelSelect(int entry)
+        {
+            ChooseEntry(entry);
             Step(12);
         }
 

@@ -8,22 +8,13 @@ namespace WindowsGame4.Tests
     /// <summary>Options, trophies, exit, the trial, music and touch.</summary>
     public class MenuTests
     {
-        static void ToEntry(GameSession session, int entry)
-        {
-            for (int i = 1; i < entry; i++)
-            {
-                session.Press(Buttons.DPadDown);
-            }
-            session.Press(Buttons.A);
-        }
-
         [Fact]
         public void OptionsChangeVibrateParticlesVolumeAndShowOverlays()
         {
             using (GameSession session = new GameSession())
             {
                 session.ToMainMenu();
-                ToEntry(session, 4);
+                session.ChooseEntry(4);
                 Menu menu = session.Menu;
                 Assert.Equal(5, menu.MenuTick);
                 session.Press(Buttons.DPadRight);
@@ -57,7 +48,7 @@ namespace WindowsGame4.Tests
             using (GameSession session = new GameSession(fullVersion: true, keepSaves: true))
             {
                 session.ToMainMenu();
-                ToEntry(session, 3);
+                session.ChooseEntry(3);
                 Assert.Equal(3, session.Menu.MenuTick);
                 Assert.Equal(Color.Yellow, session.Menu.Tcolor1);
                 Assert.Equal(Color.Gray, session.Menu.Tcolor2);
@@ -65,7 +56,7 @@ namespace WindowsGame4.Tests
             using (GameSession session = new GameSession())
             {
                 session.ToMainMenu();
-                ToEntry(session, 3);
+                session.ChooseEntry(3);
                 Assert.True(session.Game.ShowTheTrial);
                 Assert.Equal(1, session.Menu.MenuTick);
             }
@@ -77,7 +68,7 @@ namespace WindowsGame4.Tests
             using (GameSession session = new GameSession(fullVersion: true))
             {
                 session.ToMainMenu();
-                ToEntry(session, 5);
+                session.ChooseEntry(5);
                 Assert.True(session.Game.ShowExit);
                 session.Press(Buttons.B);
                 Assert.False(session.Game.ShowExit);
@@ -98,7 +89,7 @@ namespace WindowsGame4.Tests
             using (GameSession session = new GameSession())
             {
                 session.ToMainMenu();
-                ToEntry(session, 5);
+                session.ChooseEntry(5);
                 Assert.True(session.Game.ShowBuyScreen);
                 Assert.False(session.Game.ShowExit);
                 session.Press(Buttons.B);
