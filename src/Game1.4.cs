@@ -508,7 +508,7 @@ namespace WindowsGame4
             //Hornet Collision 
             do
             {
-                // Hornet and bird loops use an exclusive bound, unlike the inclusive bomb loops,
+                // The hornet loop uses an exclusive bound, unlike the inclusive bomb loops,
                 // so the last slot the bomb clears is never checked here.
                 if (Rivalinst.HornetRec[x].Intersects(Oncominginst.Oncomingrec))
                 {

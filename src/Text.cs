@@ -388,8 +388,8 @@ namespace WindowsGame4
 
         public void Correct(SpriteBatch TextBatch)
         {
-            // Fades 5 alpha per frame, so the text is gone after 51 frames; Clamp stops the byte
-            // cast wrapping once AlphaCorrect goes negative. The caller must restore AlphaCorrect
+            // Fades 5 alpha per frame, so the text is gone after 51 frames; Clamp keeps the alpha
+            // within 0-255. The caller must restore AlphaCorrect
             // and CorrecRec.
             AlphaCorrect -= 5;
             CorrecRec.Y -= 1;
