@@ -67,20 +67,22 @@ namespace WindowsGame4.Tests
             saved.TempusSave2();
             saved.Trophy4Save();
             saved.SaveNameArcade();
-            SaveGame loaded = new SaveGame();
-            loaded.Load3();
-            loaded.TempusLoad2();
-            loaded.Trophy4Load();
-            loaded.LoadNameArcade();
+            SaveGame loaded = LoadSaved();
             Assert.Equal((12345, 678, 1, "Zed"), (loaded.highScore3, loaded.TempushighScore2, loaded.Trophy4Unlocked, loaded.HighNameArcade));
 
             loaded.Delete();
-            SaveGame afterDelete = new SaveGame();
-            afterDelete.Load3();
-            afterDelete.TempusLoad2();
-            afterDelete.Trophy4Load();
-            afterDelete.LoadNameArcade();
+            SaveGame afterDelete = LoadSaved();
             Assert.Equal((500, 500, 0, "Zed"), (afterDelete.highScore3, afterDelete.TempushighScore2, afterDelete.Trophy4Unlocked, afterDelete.HighNameArcade));
+
+            SaveGame LoadSaved()
+            {
+                SaveGame game = new SaveGame();
+                game.Load3();
+                game.TempusLoad2();
+                game.Trophy4Load();
+                game.LoadNameArcade();
+                return game;
+            }
         }
 
         [Fact]
