@@ -279,23 +279,23 @@ namespace WindowsGame4
                 
                 if (BackgroundSelecter == 1)
                 {
-                    RoadBatch.Draw(CloudTexture, Cloud, Color.White);
-                    RoadBatch.Draw(CloudTexture, Cloud2, Color.White);
+                    RoadBatch.Draw(CloudTexture, Cloud, CloudColor);
+                    RoadBatch.Draw(CloudTexture, Cloud2, CloudColor);
                 }
                 if (BackgroundSelecter == 3)
                 {
-                    RoadBatch.Draw(Blood, Cloud, Color.White);
-                    RoadBatch.Draw(Blood, Cloud2, Color.White);
+                    RoadBatch.Draw(Blood, Cloud, CloudColor);
+                    RoadBatch.Draw(Blood, Cloud2, CloudColor);
                 }
                 if (BackgroundSelecter == 4)
                 {
-                    RoadBatch.Draw(TheClouds, Cloud, Color.White);
-                    RoadBatch.Draw(TheClouds, Cloud2, Color.White);
+                    RoadBatch.Draw(TheClouds, Cloud, CloudColor);
+                    RoadBatch.Draw(TheClouds, Cloud2, CloudColor);
                 }
                 if (BackgroundSelecter == 5)
                 {
-                    RoadBatch.Draw(NeonOver, Cloud, Color.White);
-                    RoadBatch.Draw(NeonOver, Cloud2, Color.White);
+                    RoadBatch.Draw(NeonOver, Cloud, CloudColor);
+                    RoadBatch.Draw(NeonOver, Cloud2, CloudColor);
                 }
 
                 if (BackGroundTime > 250 && CloudTick > 250)
@@ -321,8 +321,7 @@ namespace WindowsGame4
 
             if (FadeToggle == true)
             {
-                // Alpha drops 1 per frame to 0 and then climbs with no upper check, so a caller
-                // that keeps calling Fade after 255 wraps it back to 0.
+                // Alpha drops 1 per frame to 0 and then climbs back, stopping at 255.
                 RoadColor.A -= 1;
 
                 if (RoadColor.A < 1)
@@ -331,7 +330,7 @@ namespace WindowsGame4
 
                 }
             }
-            if (FadeToggle == false)
+            if (FadeToggle == false && RoadColor.A < 255)
             {
                 RoadColor.A += 1;
 
