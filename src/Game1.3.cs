@@ -794,7 +794,7 @@ namespace WindowsGame4
                                         Menuinst.BegginerOn = true;
                                     }
                                 }
-                                // With a left press, the Duo toggle also copies its new value into
+                                // Left or right, the Duo toggle also copies its new value into
                                 // Oncominginst.Duel, which turns on control of the second ship.
                                 if (MusicChoice == 7)
                                 {
@@ -863,10 +863,12 @@ namespace WindowsGame4
                                     if (Menuinst.DuoOn == true)
                                     {
                                         Menuinst.DuoOn = false;
+                                        Oncominginst.Duel = false;
                                     }
                                     else
                                     {
                                         Menuinst.DuoOn = true;
+                                        Oncominginst.Duel = true;
                                     }
                                 }
                                 if (MusicChoice == 8)
@@ -1623,10 +1625,13 @@ namespace WindowsGame4
                                 {
                                     Textinst.IntLives = 3;
                                 }
-                                // Row 4 is boss mode. The timer is set to 99 after the timed-mode
-                                // value of 20, so 99 is what remains in either mode.
+                                // Row 4 is boss mode. Arcade sets the timer to 99; timed mode keeps
+                                // its 20.
                                 BossMode = true;
-                                Textinst.IntTimer = 99;
+                                if (GameMode == 1)
+                                {
+                                    Textinst.IntTimer = 99;
+                                }
                                 Oncominginst.Survive = false;
                                 Rivalinst.Pacify = false;
                                 Oncominginst.ShotMode = 2;

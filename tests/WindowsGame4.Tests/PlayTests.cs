@@ -136,6 +136,18 @@ namespace WindowsGame4.Tests
                 Hit(session);
                 Assert.True(session.Game.GameOver);
             }
+            using (GameSession session = new GameSession(fullVersion: true, keepSaves: true))
+            {
+                session.ToMainMenu();
+                session.ToLevelSelect(2);
+                session.Press(Buttons.DPadDown);
+                session.Press(Buttons.DPadDown);
+                session.Press(Buttons.DPadDown);
+                session.StartPlay();
+                // Tempus Boss Mode starts its timer at 20 seconds.
+                Assert.True(session.Game.BossMode);
+                Assert.InRange(session.Text.IntTimer, 1, 20);
+            }
         }
 
         [Fact]
