@@ -446,7 +446,7 @@ namespace WindowsGame4
 
 				// After 200 frames on the title, the high score display is shown. DrawEnemies
 				// returns to the title when the counter reaches 400.
-				if (SwitchScreen == 200)
+				if (SwitchScreen >= 200)
 				{
 					MenuTick = 4;
 				}

@@ -30,6 +30,31 @@ namespace WindowsGame4.Tests
         }
 
         [Fact]
+        public void HighScoresShowAgainAfterPlayStartedFromThem()
+        {
+            using (GameSession session = new GameSession())
+            {
+                session.ToTitle();
+                session.Step(250);
+                Assert.Equal(4, session.Menu.MenuTick);
+                session.Press(Buttons.Start);
+                session.Step(30);
+                session.ToLevelSelect(1);
+                session.StartPlay();
+                session.Press(Buttons.Start);
+                session.Press(Buttons.Back);
+                Assert.True(session.Game.MenuOn);
+                bool shown = false;
+                for (int i = 0; i < 400 && !shown; i++)
+                {
+                    session.Step();
+                    shown = session.Menu.MenuTick == 4;
+                }
+                Assert.True(shown, "the high scores show again on the title");
+            }
+        }
+
+        [Fact]
         public void StartOpensMainMenuWhereDownMovesHighlightAndBackReturns()
         {
             using (GameSession session = new GameSession())
