@@ -375,12 +375,6 @@ namespace WindowsGame4
                                 HyperOn = true;
                         }
                         Rivalinst.PowerUpRectangle[x].Y = 1000;
-                        // The colour and text go into the current slot before the ticker moves on,
-                        // so they land on the slot shown earlier, not on the one flagged below.
-                        TextUpColor[MainTextUpTicker].R = 255;
-                        TextUpColor[MainTextUpTicker].G = 255;
-                        TextUpColor[MainTextUpTicker].B = 255;
-                        TimerUpAmount[MainTextUpTicker] = "+1 Sec";
                         // The wrap at 20 keeps the ticker far below 140, so this check always
                         // passes.
                         if (MainTextUpTicker < 140)
@@ -390,6 +384,10 @@ namespace WindowsGame4
                                 MainTextUpTicker = 1;
                             }
                             MainTextUpTicker += 1;
+                            TextUpColor[MainTextUpTicker].R = 255;
+                            TextUpColor[MainTextUpTicker].G = 255;
+                            TextUpColor[MainTextUpTicker].B = 255;
+                            TimerUpAmount[MainTextUpTicker] = "+1 Sec";
                             TextUpBool[MainTextUpTicker] = true;
                         }
                     }

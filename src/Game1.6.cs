@@ -86,9 +86,7 @@ namespace WindowsGame4
                     if (Textinst.IntTimer > 10 && Textinst.IntTimer <= 50) {
                       TimerDown = 15;
                     }
-                    // The ranges overlap for 41 to 50. This check runs after the previous one, so
-                    // a timer in that band ends with TimerDown = 10, not 15.
-                    if (Textinst.IntTimer > 40 && Textinst.IntTimer <= 100) {
+                    if (Textinst.IntTimer > 50 && Textinst.IntTimer <= 100) {
                         TimerDown = 10;
                     }
                     if (Textinst.IntTimer > 100) {

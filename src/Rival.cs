@@ -244,8 +244,8 @@ namespace WindowsGame4
             #region Hornet Ray
             do
             {
-                // AstroidSpeed is filled only for indices below HornetAmount - 1, the range of
-                // this loop.
+                // AstroidSpeed is filled only for indices below HornetAmount, the range of this
+                // loop.
                 AstroidSpeed[i] = BirdSpeed[i] + 1;
                 if (Pattern2Rec[i].Y > 500 && HornetOn == true)
                 {
@@ -326,7 +326,7 @@ namespace WindowsGame4
                 Pattern2Rec[i].Y += Pattern2Speed[i];
                 i++;
             }
-            while (i < HornetAmount - 1);
+            while (i < HornetAmount);
             #endregion
             #region Ninja Ray
             i = 0;
@@ -557,7 +557,7 @@ namespace WindowsGame4
                 seed++;
                 r++;
             }
-            while (r< SpriteCount);
+            while (r<= SpriteCount);
             int b = 0;
             do
             {
@@ -610,7 +610,7 @@ namespace WindowsGame4
 
                 i++;
             }
-            while (i < SpriteCount);
+            while (i <= SpriteCount);
 
         
         }
@@ -1429,8 +1429,8 @@ namespace WindowsGame4
         /// <summary>
         /// Triggers particles or draws the sprite-sheet explosion, and places a pickup at the
         /// blast. PowerUpNumber goes up at least once per call and twice when ShowPart is set. It
-        /// wraps only when Draw finds it at or above powerupamount, and PowerUpRectangle is sized
-        /// far beyond that range.
+        /// wraps when Draw finds it at or above powerupamount, and here before a pickup is placed,
+        /// so every pickup lands in a slot that Draw shows.
         /// </summary>
         public void Explode(SpriteBatch RivalBatch, Rectangle exploRec, int ArraySource,GameTime gameTime)
         {
@@ -1456,6 +1456,8 @@ namespace WindowsGame4
             // until other code sets it again.
             if (ShowCoin == true)
             {
+                if (PowerUpNumber >= powerupamount)
+                    PowerUpNumber = 0;
                 PowerUpRectangle[PowerUpNumber].X = exploRec.X + 15;
                 PowerUpRectangle[PowerUpNumber].Y = exploRec.Y;
             }
