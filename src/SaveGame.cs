@@ -118,7 +118,7 @@ namespace WindowsGame4
 		/// </summary>
 		public void Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(High1File))
             {
@@ -169,7 +169,7 @@ namespace WindowsGame4
 	/// </summary>
 	public void Save2()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(High2File))
             {
@@ -214,7 +214,7 @@ namespace WindowsGame4
 /// </summary>
 public void Save3()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(High3File))
             {
@@ -259,7 +259,7 @@ public void Save3()
 	/// </summary>
 	public void Save4()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(High4File))
             {
@@ -306,7 +306,7 @@ public void Save3()
 	/// </summary>
 	public void TempusSave()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TempusHigh1File))
             {
@@ -352,7 +352,7 @@ public void Save3()
 	/// </summary>
 	public void TempusSave2()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TempusHigh2File))
             {
@@ -397,7 +397,7 @@ public void Save3()
 /// </summary>
 public void TempusSave3()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TempusHigh3File))
             {
@@ -442,7 +442,7 @@ public void TempusSave3()
 /// </summary>
 public void TempusSave4()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TempusHigh4File))
             {
@@ -489,7 +489,7 @@ public void TempusSave4()
         /// </summary>
         public void Trophy1Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY1FILENAME))
             {
@@ -534,7 +534,7 @@ public void TempusSave4()
  /// </summary>
  public void Trophy2Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY2FILENAME))
             {
@@ -579,7 +579,7 @@ public void TempusSave4()
 /// </summary>
 public void Trophy3Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY3FILENAME))
             {
@@ -624,7 +624,7 @@ public void Trophy3Save()
 /// </summary>
 public void Trophy4Save()
         {
-            IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
+            using IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
 
             using (IsolatedStorageFileStream stream = store.CreateFile(TROPHY4FILENAME))
             {
@@ -680,7 +680,8 @@ public void Trophy4Save()
 
             // FileMode.Create also truncates, so together with the delete the file holds only the
             // new name.
-            using (IsolatedStorageFileStream stream = IsolatedStorageFile.GetUserStoreForApplication().OpenFile(ARCADENAME, FileMode.Create))
+            using IsolatedStorageFile nameStore = IsolatedStorageFile.GetUserStoreForApplication();
+            using (IsolatedStorageFileStream stream = nameStore.OpenFile(ARCADENAME, FileMode.Create))
             {
                 using (BinaryWriter writer = new BinaryWriter(stream))
                 {
@@ -725,7 +726,8 @@ public void Trophy4Save()
 				}
 			}
 
-            using (IsolatedStorageFileStream stream = IsolatedStorageFile.GetUserStoreForApplication().OpenFile(BLACKNAME, FileMode.Create))
+            using IsolatedStorageFile nameStore = IsolatedStorageFile.GetUserStoreForApplication();
+            using (IsolatedStorageFileStream stream = nameStore.OpenFile(BLACKNAME, FileMode.Create))
             {
                 using (BinaryWriter writer = new BinaryWriter(stream))
                 {
