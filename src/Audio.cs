@@ -4,12 +4,12 @@ namespace WindowsGame4
 {
     class Audio
     {
-        public Song Driven;
-        public Song Tunneled;
-        public Song Trial;
-        public Song Emergence;
-        public Song BringEmOut;
-        public Song ambiance;
+        public Song Drifted;
+        public Song HardNoise;
+        public Song MadMen;
+        public Song Strangled;
+        public Song Wicked;
+        public Song Ambiance;
 
         public int PlayTime;
 
@@ -24,37 +24,37 @@ namespace WindowsGame4
                 // Playback is skipped while the user's own music has control, but PlayTime still
                 // moves to 7.
                 if (MediaPlayer.GameHasControl)
-                    MediaPlayer.Play(Driven);
+                    MediaPlayer.Play(Drifted);
                 PlayTime = 7;
             }
             if (PlayTime == 2)
             {
                 if (MediaPlayer.GameHasControl)
-                    MediaPlayer.Play(Trial);
+                    MediaPlayer.Play(MadMen);
                 PlayTime = 7;
             }
             if (PlayTime == 3)
             {
                 if (MediaPlayer.GameHasControl)
-                    MediaPlayer.Play(BringEmOut);
+                    MediaPlayer.Play(Wicked);
                 PlayTime = 7;
             }
             if (PlayTime == 4)
             {
                 if (MediaPlayer.GameHasControl)
-                    MediaPlayer.Play(Emergence);
+                    MediaPlayer.Play(Strangled);
                 PlayTime = 7;
             }
             if (PlayTime == 5)
             {
                 if (MediaPlayer.GameHasControl)
-                    MediaPlayer.Play(Tunneled);
+                    MediaPlayer.Play(HardNoise);
                 PlayTime = 7;
             }
             if (PlayTime == 6)
             {
                 if (MediaPlayer.GameHasControl)
-                    MediaPlayer.Play(ambiance);
+                    MediaPlayer.Play(Ambiance);
                 PlayTime = 7;
             }
 

@@ -431,8 +431,8 @@ namespace WindowsGame4
                         Textinst.IntMuliply += 1;
                     }
                     IsCorrect = true;
-                    Textinst.CorrecRec.Y = Oncominginst.Oncomingrec.Y;
-                    Textinst.CorrecRec.X = Oncominginst.Oncomingrec.X;
+                    Textinst.CorrectRec.Y = Oncominginst.Oncomingrec.Y;
+                    Textinst.CorrectRec.X = Oncominginst.Oncomingrec.X;
                     MathReset();
                 }
                 AnswerTick += 1;
@@ -468,8 +468,8 @@ namespace WindowsGame4
                         Textinst.IntMuliply += 1;
                     }
                     IsCorrect = true;
-                    Textinst.CorrecRec.Y = Oncominginst.Oncomingrec2.Y;
-                    Textinst.CorrecRec.X = Oncominginst.Oncomingrec2.X;
+                    Textinst.CorrectRec.Y = Oncominginst.Oncomingrec2.Y;
+                    Textinst.CorrectRec.X = Oncominginst.Oncomingrec2.X;
                     MathReset();
                 }
                 AnswerTick += 1;
@@ -484,8 +484,8 @@ namespace WindowsGame4
                     Textinst.IntMuliply = 1;
                 }
                 IsWrong = true;
-                Textinst.CorrecRec.Y = Oncominginst.Oncomingrec.Y;
-                Textinst.CorrecRec.X = Oncominginst.Oncomingrec.X;
+                Textinst.CorrectRec.Y = Oncominginst.Oncomingrec.Y;
+                Textinst.CorrectRec.X = Oncominginst.Oncomingrec.X;
                 MathReset();
                 AnswerTick += 1;
             }
@@ -497,8 +497,8 @@ namespace WindowsGame4
                     Textinst.IntMuliply = 1;
                 }
                 IsWrong = true;
-                Textinst.CorrecRec.Y = Oncominginst.Oncomingrec2.Y;
-                Textinst.CorrecRec.X = Oncominginst.Oncomingrec2.X;
+                Textinst.CorrectRec.Y = Oncominginst.Oncomingrec2.Y;
+                Textinst.CorrectRec.X = Oncominginst.Oncomingrec2.X;
                 MathReset();
                 AnswerTick += 1;
             }

@@ -74,7 +74,7 @@ namespace WindowsGame4
                     Textinst.ShowTimer(TextBatch);
                     
 
-                    Texty(TextBatch);
+                    DrawTimerTexts(TextBatch);
 
 
                     ShowTimerTick++; //Slows down timer so effects last longer in multiplayer
@@ -144,8 +144,8 @@ namespace WindowsGame4
                         {
                             Rivalinst.GeishaSpeed = 2; //Increasing values for pattern 1
                             Rivalinst.GameSpeed = 4;
-                            Rivalinst.Spec = 2;
-                            Rivalinst.PossPattern1Angel = 3;
+                            Rivalinst.MinSpeed = 2;
+                            Rivalinst.PossPattern1Angle = 3;
                             Rivalinst.Pattern3Amount = 7;
                             Rivalinst.SpriteCount = 5;
                             Rivalinst.PossPat3Angle = 5;
@@ -154,8 +154,8 @@ namespace WindowsGame4
                         {
                             Rivalinst.GeishaSpeed = 2;
                             Rivalinst.GameSpeed = 5;
-                            Rivalinst.Spec = 2;
-                            Rivalinst.PossPattern1Angel = 3;
+                            Rivalinst.MinSpeed = 2;
+                            Rivalinst.PossPattern1Angle = 3;
                             Rivalinst.Pattern3Amount = 15;
                             Rivalinst.SpriteCount = 15;
                             Rivalinst.PossPat3Angle = 7;
@@ -240,8 +240,8 @@ namespace WindowsGame4
                        {
                            Rivalinst.GeishaSpeed = 4;
                            Rivalinst.GameSpeed = 4;
-                           Rivalinst.Spec = -4;
-                           Rivalinst.PossPattern1Angel = 4;
+                           Rivalinst.MinSpeed = -4;
+                           Rivalinst.PossPattern1Angle = 4;
                        }
                 if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
@@ -292,7 +292,7 @@ namespace WindowsGame4
                 Rivalinst.BossResetHealth = 150;
                 if (OldSchool) { GameLoop = 9; }
                        Rivalinst.GameSpeed = -2;
-                       Rivalinst.Spec = -6;
+                       Rivalinst.MinSpeed = -6;
                        Rivalinst.Boss2Pattern = true;
                        Rivalinst.Boss2On = false;
                        Rivalinst.BirdOn = false;
@@ -319,13 +319,13 @@ namespace WindowsGame4
                        {
                            Rivalinst.BirdAmount = 15;
                            Rivalinst.GameSpeed = 6;
-                           Rivalinst.Spec = -3;
+                           Rivalinst.MinSpeed = -3;
                        }
                         else 
                        {
                             Rivalinst.BirdAmount = 17;
                             Rivalinst.GameSpeed = 7;
-                            Rivalinst.Spec = -4;
+                            Rivalinst.MinSpeed = -4;
                         }
                        Rivalinst.Boss4On = false;
                        Rivalinst.Boss2Pattern = true;
@@ -389,14 +389,14 @@ namespace WindowsGame4
                        if (Menuinst.BegginerOn) 
                        {
                            Rivalinst.GameSpeed = 4;
-                           Rivalinst.Spec = -4;
-                           Rivalinst.PossPattern1Angel = 3;
+                           Rivalinst.MinSpeed = -4;
+                           Rivalinst.PossPattern1Angle = 3;
                        }
                        else 
                        {
                            Rivalinst.GameSpeed = 6;
-                           Rivalinst.Spec = -6;
-                           Rivalinst.PossPattern1Angel = 5;
+                           Rivalinst.MinSpeed = -6;
+                           Rivalinst.PossPattern1Angle = 5;
                        }
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
@@ -417,7 +417,7 @@ namespace WindowsGame4
                    Rivalinst.SpriteCount = 30;
                    Rivalinst.BirdAmount = 20;
                    Rivalinst.GameSpeed = 7;
-                   Rivalinst.Spec = -4;
+                   Rivalinst.MinSpeed = -4;
                    Rivalinst.Boss2Pattern = false;
                    Rivalinst.BirdOn = true;
                    Rivalinst.GeishaOn = true;
@@ -431,15 +431,15 @@ namespace WindowsGame4
                    {
                        Rivalinst.GeishaSpeed = 3;
                        Rivalinst.GameSpeed = 4;
-                       Rivalinst.Spec = -4;
-                       Rivalinst.PossPattern1Angel = 4;
+                       Rivalinst.MinSpeed = -4;
+                       Rivalinst.PossPattern1Angle = 4;
                    }
                    else
                    {
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                    }
                 if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
@@ -449,7 +449,7 @@ namespace WindowsGame4
             }
             if (GameLoop == 14) 
             {
-                // GameSpeed and Spec set here are later reassigned to 6 and -6 further down in
+                // GameSpeed and MinSpeed set here are later reassigned to 6 and -6 further down in
                 // this block. Pattern3Amount, SpriteCount and BirdAmount are the only values here
                 // that still differ by difficulty.
                 if (Menuinst.BegginerOn)
@@ -458,7 +458,7 @@ namespace WindowsGame4
                     Rivalinst.SpriteCount = 25;
                     Rivalinst.BirdAmount = 20;
                     Rivalinst.GameSpeed = 6;
-                    Rivalinst.Spec = -4;
+                    Rivalinst.MinSpeed = -4;
                 }
                 else
                 {
@@ -466,7 +466,7 @@ namespace WindowsGame4
                     Rivalinst.SpriteCount = 35;
                     Rivalinst.BirdAmount = 10;
                     Rivalinst.GameSpeed = 8;
-                    Rivalinst.Spec = -4;
+                    Rivalinst.MinSpeed = -4;
                 }
                        Rivalinst.Boss2Pattern = false;
                        Rivalinst.BirdOn = true;
@@ -478,8 +478,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
                 else
@@ -498,8 +498,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
                 else
@@ -514,7 +514,7 @@ namespace WindowsGame4
                            Rivalinst.SpriteCount = 30;
                            Rivalinst.BirdAmount = 20;
                            Rivalinst.GameSpeed = 6;
-                           Rivalinst.Spec = -4; 
+                           Rivalinst.MinSpeed = -4; 
                        }
                        else
                        {
@@ -522,7 +522,7 @@ namespace WindowsGame4
                            Rivalinst.SpriteCount = 40;
                            Rivalinst.BirdAmount = 20;
                            Rivalinst.GameSpeed = 8;
-                           Rivalinst.Spec = -4;
+                           Rivalinst.MinSpeed = -4;
                        }
                        Rivalinst.Boss2Pattern = false;
                        Rivalinst.BirdOn = false;
@@ -535,8 +535,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
                 else
@@ -567,8 +567,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                         if (!FirstloopComplete)
                         { LevelupSet = 13000; }
                         else
@@ -590,8 +590,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
                 else
@@ -606,7 +606,7 @@ namespace WindowsGame4
                        Rivalinst.SpriteCount = 35;
                        Rivalinst.BirdAmount = 10;
                        Rivalinst.GameSpeed = 8;
-                       Rivalinst.Spec = -4;
+                       Rivalinst.MinSpeed = -4;
                    }
                        else 
                    {
@@ -614,7 +614,7 @@ namespace WindowsGame4
                        Rivalinst.SpriteCount = 45;
                        Rivalinst.BirdAmount = 10;
                        Rivalinst.GameSpeed = 8;
-                       Rivalinst.Spec = -4;
+                       Rivalinst.MinSpeed = -4;
                    }
                        Rivalinst.Boss2Pattern = false;
                        Rivalinst.BirdOn = true;
@@ -627,8 +627,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
                 else
@@ -649,8 +649,8 @@ namespace WindowsGame4
                        Rivalinst.Boss1On = false;
                        Rivalinst.GeishaSpeed = 4;
                        Rivalinst.GameSpeed = 6;
-                       Rivalinst.Spec = -6;
-                       Rivalinst.PossPattern1Angel = 5;
+                       Rivalinst.MinSpeed = -6;
+                       Rivalinst.PossPattern1Angle = 5;
                     if (!FirstloopComplete) 
                     { LevelupSet = 13000; }
                 else
@@ -669,8 +669,8 @@ namespace WindowsGame4
                 FirstloopComplete = true;
                 Rivalinst.possbirdspeed += 2;
                 Rivalinst.GameSpeed +=3;
-                Rivalinst.Spec += 2;
-                Rivalinst.PossPattern1Angel +=3;
+                Rivalinst.MinSpeed += 2;
+                Rivalinst.PossPattern1Angle +=3;
                 Rivalinst.HornetAmount = 15;
                 Rivalinst.BossResetHealth = 100;
             }
@@ -687,8 +687,8 @@ namespace WindowsGame4
 
                     Oncominginst.ShowPower = true;
                     IsCorrect = true;
-                    Textinst.CorrecRec.Y = Oncominginst.Oncomingrec.Y;
-                    Textinst.CorrecRec.X = Oncominginst.Oncomingrec.X;
+                    Textinst.CorrectRec.Y = Oncominginst.Oncomingrec.Y;
+                    Textinst.CorrectRec.X = Oncominginst.Oncomingrec.X;
                     Textinst.Correct(TextBatch);
                     LevelUpSound.Play();
 
@@ -735,14 +735,14 @@ namespace WindowsGame4
             {
                 if (CorrectTick < 50) { Textinst.Correct(TextBatch); }
                 CorrectTick++;
-                if (CorrectTick >= 50) { CorrectTick = 0; AmountRight++; IsCorrect = false; Textinst.AlphaCorrect = 255; Textinst.CorrecRec.Y = 550; }
+                if (CorrectTick >= 50) { CorrectTick = 0; AmountRight++; IsCorrect = false; Textinst.AlphaCorrect = 255; Textinst.CorrectRec.Y = 550; }
             }
             // Mirrors the correct-message timing, with 50 calls, a reset alpha and Y 550, for
             // penalty messages.
             if (IsWrong) {
                 if (WrongTick < 50) { Textinst.Wrong(TextBatch); }
                 WrongTick++;
-                if (WrongTick >= 50) { WrongTick = 0; IsWrong = false; Textinst.AlphaWrong = 255; Textinst.CorrecRec.Y = 550; }
+                if (WrongTick >= 50) { WrongTick = 0; IsWrong = false; Textinst.AlphaWrong = 255; Textinst.CorrectRec.Y = 550; }
             }    
         } //Handles all enemy conditions and Text enemy text conditions,creation positioning values and drawing ect
         public void TheParticleEffects(GameTime gameTime)//Particle explosion running from shot counter
@@ -780,7 +780,7 @@ namespace WindowsGame4
         /// This animates the "+1 Sec" style bonus texts over 20 fixed slots. TextUpBool marks the
         /// slots that are active.
         /// </summary>
-        public void Texty(SpriteBatch TextBatch) {
+        public void DrawTimerTexts(SpriteBatch TextBatch) {
             // MainTextUpTicker wraps back to 0 once it passes 16.
             if (MainTextUpTicker > 16) { MainTextUpTicker = 0; }
             if (!Rivalinst.PowerUpOn) {

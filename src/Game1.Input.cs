@@ -369,23 +369,23 @@ namespace WindowsGame4
                     {
                         if (previousGamePadState.Buttons.RightShoulder == ButtonState.Released)
                         {
-                            Menuinst.Tutinc += 1;
+                            Menuinst.TutorialPage += 1;
                         }
                     }
                     if (GamePad.GetState(controllingPlayer).Buttons.LeftShoulder == ButtonState.Pressed)
                     {
                         if (previousGamePadState.Buttons.LeftShoulder == ButtonState.Released)
                         {
-                            Menuinst.Tutinc -= 1;
+                            Menuinst.TutorialPage -= 1;
                         }
                     }
 
                     // Going past page 7 or before page 1 leaves the options page for the main menu
                     // (MenuTick 1) and resets the tutorial to its first page.
-                    if (Menuinst.Tutinc > 7 || Menuinst.Tutinc < 1)
+                    if (Menuinst.TutorialPage > 7 || Menuinst.TutorialPage < 1)
                     {
                         Menuinst.MenuTick = 1;
-                        Menuinst.Tutinc = 1;
+                        Menuinst.TutorialPage = 1;
                     }
                 }
 
@@ -706,7 +706,7 @@ namespace WindowsGame4
                                                             // page 1 and puts the cursor on the first option
                                                             // row.
                                                             Menuinst.MenuTick = 5;
-                                                            Menuinst.Tutinc = 1;
+                                                            Menuinst.TutorialPage = 1;
                                                             OptionChoice = 1;
                                                         }
                                                     }
@@ -716,7 +716,7 @@ namespace WindowsGame4
                                                         {
                                                             Chosen.Play();
                                                             Menuinst.MenuTick = 5;
-                                                            Menuinst.Tutinc = 1;
+                                                            Menuinst.TutorialPage = 1;
                                                             OptionChoice = 1;
                                                         }
                                                     }
@@ -1259,7 +1259,7 @@ namespace WindowsGame4
                         {
                             Menuinst.DifficultyString = "No overlay or sides";
                         }
-                        Menuinst.SceenMode = Menuinst.DifficultyInt;
+                        Menuinst.ScreenMode = Menuinst.DifficultyInt;
                         Roadinst.ScreenMode = Menuinst.DifficultyInt;
                         Roadinst.BackgroundSelecter = Menuinst.FinalSelect;
 
@@ -1275,7 +1275,7 @@ namespace WindowsGame4
                             {
                                 // Moving up on page 1 clears the "unavailable" note. The row
                                 // handling below sets it again for rows 1 and 2.
-                                Menuinst.Unav = "";
+                                Menuinst.UnavailableText = "";
                                 if (MusicChoice > GameModeTick)
                                 {
                                     MusicChoice = 1;
@@ -1462,7 +1462,7 @@ namespace WindowsGame4
                         // given the first-row highlight and an empty note.
                         if (MusicChoice == 0)
                         {
-                            Menuinst.Unav = "";
+                            Menuinst.UnavailableText = "";
                             Menuinst.color1 = Color.Yellow;
                             Menuinst.color2 = Color.White;
                             Menuinst.color3 = Color.White;
@@ -1516,7 +1516,7 @@ namespace WindowsGame4
                                 {
                                     Textinst.IntLives = 3;
                                 }
-                                Menuinst.Unav = "- Buy To Unlock";
+                                Menuinst.UnavailableText = "- Buy To Unlock";
                                 Menuinst.color1 = Color.Yellow;
                                 Menuinst.color2 = Color.White;
                                 Menuinst.color3 = Color.White;
@@ -1556,7 +1556,7 @@ namespace WindowsGame4
                                 Oncominginst.Survive = true;
                                 Oncominginst.BombCount = 0;
                                 Textinst.IntLives = 0;
-                                Menuinst.Unav = "- Buy To Unlock";
+                                Menuinst.UnavailableText = "- Buy To Unlock";
                                 Menuinst.color1 = Color.White;
                                 Menuinst.color2 = Color.Yellow;
                                 Menuinst.color3 = Color.White;

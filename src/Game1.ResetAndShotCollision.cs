@@ -118,7 +118,7 @@ namespace WindowsGame4
         /// Called once the run has ended. It records a new best score, stops the enemies and
         /// power-ups, and resets the round only after the player asks to reload.
         /// </summary>
-        public void GameOverScreem()
+        public void GameOverScreen()
         {
 
 
@@ -142,7 +142,7 @@ namespace WindowsGame4
             {
 
                 Rivalinst.RivalSpeed[AnotherTick] = 0;
-                Rivalinst.Angel[AnotherTick] = 0;
+                Rivalinst.Angle[AnotherTick] = 0;
                 AnotherTick++;
             } while (AnotherTick <= Rivalinst.SpriteCount);
 

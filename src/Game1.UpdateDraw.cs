@@ -879,7 +879,7 @@ namespace WindowsGame4
 
                 if (GameOver)
                 {
-                    GameOverScreem();
+                    GameOverScreen();
                 }
 
 

@@ -414,14 +414,14 @@ namespace WindowsGame4
             Menuinst.myEffect3.Initialise();
             Menuinst.myRenderer.LoadContent(Content);
 
-            // The field names and asset names differ, for example the field Driven holds the song
-            // "Drifted". Go by the asset string when swapping tracks.
-            AudioInst.ambiance = Content.Load<Song>("Driven");
-            AudioInst.Driven = Content.Load<Song>("Drifted");
-            AudioInst.Trial = Content.Load<Song>("madmen");
-            AudioInst.BringEmOut = Content.Load<Song>("wicked");
-            AudioInst.Emergence = Content.Load<Song>("strangled");
-            AudioInst.Tunneled = Content.Load<Song>("hardnoise");
+            // Each field is named by the track the menu shows; "Arcade Ambiance" is the asset
+            // "Driven".
+            AudioInst.Ambiance = Content.Load<Song>("Driven");
+            AudioInst.Drifted = Content.Load<Song>("Drifted");
+            AudioInst.MadMen = Content.Load<Song>("madmen");
+            AudioInst.Wicked = Content.Load<Song>("wicked");
+            AudioInst.Strangled = Content.Load<Song>("strangled");
+            AudioInst.HardNoise = Content.Load<Song>("hardnoise");
        
             Ding = Content.Load<SoundEffect>("Ding");
 
@@ -651,7 +651,7 @@ namespace WindowsGame4
 
 
 
-           Rivalinst.Exlpo = Content.Load<Texture2D>("explo");
+           Rivalinst.Explo = Content.Load<Texture2D>("explo");
 
            ExplosionText = Content.Load<Texture2D>("explo");
 

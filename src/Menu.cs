@@ -55,14 +55,14 @@ namespace WindowsGame4
 		public bool DuoOn = false;
 		public bool ReverseOn = false;
 
-		public int SceenMode = 1;
+		public int ScreenMode = 1;
 
 		public string ScreenSwitch = "On";
 		public string ParticleSwitch = "On";
 
 		public bool showScore = false;
 
-		public int Tutinc = 1;
+		public int TutorialPage = 1;
 		public Texture2D UnlockGame;
 		public Texture2D OtherGames;
 		public Texture2D Credits;
@@ -179,7 +179,7 @@ namespace WindowsGame4
 		public Texture2D Ship6;
 		public Texture2D Right;
 
-		public string Unav;
+		public string UnavailableText;
 		// recorded high scores
 		public int High1;
 		public int High2;
@@ -879,21 +879,21 @@ namespace WindowsGame4
 
 			MenuBatch.Begin();
 			
-			if (SceenMode == 1)
+			if (ScreenMode == 1)
 			{
 				MenuBatch.Draw(Side1, LeftSide, Color.White);
 			}
-			if (SceenMode == 2)
+			if (ScreenMode == 2)
 			{
 				MenuBatch.Draw(Side2, LeftSide, Color.White);
 			}
-			// SceenMode 3 draws Side4 and SceenMode 4 draws Side3. Any other value draws no side
+			// ScreenMode 3 draws Side4 and ScreenMode 4 draws Side3. Any other value draws no side
 			// art.
-			if (SceenMode == 3)
+			if (ScreenMode == 3)
 			{
 				MenuBatch.Draw(Side4, LeftSide, Color.White);
 			}
-			if (SceenMode == 4)
+			if (ScreenMode == 4)
 			{
 				MenuBatch.Draw(Side3, LeftSide, Color.White);
 			}

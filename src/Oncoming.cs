@@ -85,7 +85,7 @@ namespace WindowsGame4
         public int Lives;
         public Vector2 CentVec;
         public Vector2 CentVec2;
-        public float Rote;
+        public float Rotation;
         private int tick;
         /// <summary>
         /// Frames the trailing volley waits before leaving. Shoot sets it to 7 with one player and
@@ -204,13 +204,13 @@ namespace WindowsGame4
             CentVec.Y = Oncomingrec.Y + 1;
             CentVec.X = Oncomingrec.X + 1;
             OncomingBatch.Draw(OncomingTexture, Oncomingrec, HitPointColor);
-            OncomingBatch.Draw(Centre, CentVec, null, Color.Yellow, Rote, new Vector2(8, 8), 0.5f, SpriteEffects.None, 0f);
+            OncomingBatch.Draw(Centre, CentVec, null, Color.Yellow, Rotation, new Vector2(8, 8), 0.5f, SpriteEffects.None, 0f);
             // After 32 steps of 0.1 the angle passes pi and restarts at 0, so the marker turns
             // half a revolution and snaps back.
-            Rote += 0.1f;
-            if (Rote > 3.14)
+            Rotation += 0.1f;
+            if (Rotation > 3.14)
             {
-                Rote = 0;
+                Rotation = 0;
             }
             if (Duel == true)
             {
@@ -230,7 +230,7 @@ namespace WindowsGame4
                 }
                 CentVec2.Y = Oncomingrec2.Y + 1;
                 CentVec2.X = Oncomingrec2.X + 1;
-                OncomingBatch.Draw(Centre, CentVec2, null, Color.Red, Rote, new Vector2(8, 8), 0.5f, SpriteEffects.None, 0f);
+                OncomingBatch.Draw(Centre, CentVec2, null, Color.Red, Rotation, new Vector2(8, 8), 0.5f, SpriteEffects.None, 0f);
             }
             // With no second player the second hit point is parked far off-screen. Bomb copies it
             // into BombRec2, so that rect also starts off-screen.

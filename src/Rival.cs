@@ -35,13 +35,13 @@ namespace WindowsGame4
         public bool LoadSetting = true;
         public int[] RivalSpeed = new int[10000];
         public Rectangle Boss4Source = new Rectangle(0, 0, 130, 146);
-        public int[] Pattern3Angel = new int[10000];        
-        public int PossPattern1Angel = 5;
+        public int[] Pattern3Angle = new int[10000];        
+        public int PossPattern1Angle = 5;
         public bool BirdBounce1 = true;
         public Color[] CarColor = new Color[10000];
         public int[] RivalX = new int[10000];
         public int[] RivalY = new int[10000];
-        public int[] Angel = new int[10000];
+        public int[] Angle = new int[10000];
         public int[] Square = new int[10000];
         public Rectangle[] Rivalrec = new Rectangle[10000];
         public int seed = 100;
@@ -52,7 +52,7 @@ namespace WindowsGame4
         public int[] BirdSpeed = new int[100];
         public Color[] BirdCol = new Color[100];
         public Boolean[] HornetLeft = new Boolean[1000];
-        public Point GeishaAngel = new Point(0, 0);
+        public Point GeishaAngle = new Point(0, 0);
         public Rectangle[] HornetRec = new Rectangle[10000];
         public Rectangle HornetSource = new Rectangle(0, 0, 63, 33);
         public Rectangle[] BirdRec = new Rectangle[10000];
@@ -144,7 +144,7 @@ namespace WindowsGame4
         public int PowerUpNumber;
         public Texture2D PowerUpTexture;
         public Texture2D Bullet3;
-        public int Spec;
+        public int MinSpeed;
         public Texture2D Sway;
         public int Bouncer;
         public int BirdTick;
@@ -164,7 +164,7 @@ namespace WindowsGame4
         public int LevelUp;
         public int BossCentre;
         public bool BounceUp2;
-        public Texture2D Exlpo;
+        public Texture2D Explo;
         public int SpriteRandom;
         public bool Geisha2Hit;
         public bool UltraBird;
@@ -356,7 +356,7 @@ namespace WindowsGame4
                         seed++;
                         // With PossPat3Angle at 7, drift runs from -7 to 6 pixels per frame,
                         // leaning slightly left because the upper bound is excluded.
-                        Pattern3Angel[i] = randomiser(-PossPat3Angle, PossPat3Angle, seed);
+                        Pattern3Angle[i] = randomiser(-PossPat3Angle, PossPat3Angle, seed);
                         seed++;
                     }
                 }
@@ -369,7 +369,7 @@ namespace WindowsGame4
                         seed++;
                         Pattern3Speed[i] = randomiser(2, 6, seed);
                         seed++;
-                        Pattern3Angel[i] = randomiser(-PossPat3Angle, PossPat3Angle, seed);
+                        Pattern3Angle[i] = randomiser(-PossPat3Angle, PossPat3Angle, seed);
                         seed++;
                     }
                 }
@@ -380,7 +380,7 @@ namespace WindowsGame4
                 else
                     RivalBatch.Draw(RivalTexture, Pattern3Rec[i], pattern1Source, Color.Pink);
                 Pattern3Rec[i].Y += Pattern3Speed[i];
-                Pattern3Rec[i].X += Pattern3Angel[i];
+                Pattern3Rec[i].X += Pattern3Angle[i];
                 i++;
             }
             while (i < Pattern3Amount);
@@ -406,17 +406,17 @@ namespace WindowsGame4
                 // keeps its old position and is respawned again next frame.
                 if (RivalY[i] >= 800 || RivalY[i] < -20||RivalX[i] < 0 || RivalX[i] > 480)
                 {
-                    // Spec and GameSpeed are the speed range set by the active boss. For example,
+                    // MinSpeed and GameSpeed are the speed range set by the active boss. For example,
                     // boss 2 sets -6 to -2, so the shots go upward. The retry only happens when
                     // the speed is -1, 0 or 1. It reuses the same seed, so it can return the same
                     // 1 again.
-                    RivalSpeed[i] = randomiser(Spec, GameSpeed, seed);
+                    RivalSpeed[i] = randomiser(MinSpeed, GameSpeed, seed);
                     if (RivalSpeed[i] == 0 || RivalSpeed[i] == 1 || RivalSpeed[i] == -1)
                         RivalSpeed[i] = randomiser(1, GameSpeed, seed);
                     if ((Boss1On == true && BossColor.A>250) || (Boss3On==true && BossColor.A>250))
                     {
                         GameSpeed = 7;
-                        Spec = -4;
+                        MinSpeed = -4;
                         RivalY[i] = BossRec.Y + BossRec.Height/2;
                         seed++;
                         RivalX[i] = BossRec.X + BossRec.Width/2;
@@ -426,7 +426,7 @@ namespace WindowsGame4
                     if (Boss2On == true && BossColor2.A > 250)
                     {
                         GameSpeed = -2;
-                        Spec = -6;
+                        MinSpeed = -6;
                         RivalY[i] = BossRec2.Y+BossRec2.Height/2;
                         seed++;
                         RivalX[i] = BossRec2.X + BossRec2.Width/2;
@@ -441,7 +441,7 @@ namespace WindowsGame4
                             seed++;
                             RivalX[i] = GeishaRec.X + GeishaRec.Width/2;
                             seed++;
-                            Angel[i] = randomiser(-PossPattern1Angel, PossPattern1Angel, seed);
+                            Angle[i] = randomiser(-PossPattern1Angle, PossPattern1Angle, seed);
                         }
                         if (SpriteRandom >= 300 && SpriteRandom<600 && Geisha2Rec.X>180 && Geisha2Rec.X<400 && Geisha2Rec.Y>20 && Geisha2Rec.Y<400)
                         {
@@ -453,7 +453,7 @@ namespace WindowsGame4
                             seed++;
                             RivalX[i] = Geisha2Rec.X +Geisha2Rec.Width/2;
                             seed++;
-                            Angel[i] = randomiser(-PossPattern1Angel, PossPattern1Angel, seed);
+                            Angle[i] = randomiser(-PossPattern1Angle, PossPattern1Angle, seed);
                         }
                     }
                 }
@@ -465,7 +465,7 @@ namespace WindowsGame4
                     RivalBatch.Draw(Bullet3, Rivalrec[i],Bullet3Source, CarColor[i]);
                 if (BossColor2.A > 250 && Boss4On==false)                
                     RivalBatch.Draw(Bullet5, Rivalrec[i], Bullet3Source, CarColor[i]);
-                RivalX[i] += Angel[i];
+                RivalX[i] += Angle[i];
                 RivalY[i] += RivalSpeed[i];
                 // A shot past the bottom is moved to X -500. That puts it out of bounds, so it is
                 // recycled next frame.
@@ -644,9 +644,9 @@ namespace WindowsGame4
             SetExplode(RivalBatch, 1, gameTime);
             #region Set Geisha 1
             if (GeishaRec.Y > 0 && GeishaBulletSwitch == false)
-                GeishaRec.X -= GeishaAngel.X;
+                GeishaRec.X -= GeishaAngle.X;
 
-            GeishaRec.Y += GeishaAngel.Y + GeishaSpeed;
+            GeishaRec.Y += GeishaAngle.Y + GeishaSpeed;
             
 
             if (GeishaOn == true)
@@ -661,10 +661,10 @@ namespace WindowsGame4
                     seed++;
                     GeishaRec.Y = randomiser(-500, -100, seed);
                     seed++;
-                    GeishaAngel.X = randomiser(-2, 2, seed);
+                    GeishaAngle.X = randomiser(-2, 2, seed);
 
                     seed++;
-                    GeishaAngel.Y = randomiser(1, 3, seed);
+                    GeishaAngle.Y = randomiser(1, 3, seed);
                     Geisha1Health = 5;
                 }
             }
@@ -987,7 +987,7 @@ namespace WindowsGame4
         #endregion
         #region Geisha 2
         /// <summary>
-        /// Second geisha at slot 2. It shares GeishaAngel and GeishaSource with geisha 1, so its
+        /// Second geisha at slot 2. It shares GeishaAngle and GeishaSource with geisha 1, so its
         /// drift and animation frame follow geisha 1.
         /// </summary>
         public void Geisha2(SpriteBatch RivalBatch, GameTime gameTime)
@@ -1003,9 +1003,9 @@ namespace WindowsGame4
             #region Set Geisha 2
 
             if (GeishaBulletSwitch == false)
-                Geisha2Rec.X -= GeishaAngel.X;
+                Geisha2Rec.X -= GeishaAngle.X;
 
-            Geisha2Rec.Y += GeishaAngel.Y+GeishaSpeed;
+            Geisha2Rec.Y += GeishaAngle.Y+GeishaSpeed;
             
             if (GeishaOn == true)
             {
@@ -1465,7 +1465,7 @@ namespace WindowsGame4
             ShowCoin = false;
             RivalBatch.Begin();
             if(OldExplo ==true)
-                RivalBatch.Draw(Exlpo, exploRec, ExplosionSource[ArraySource], Color.White);
+                RivalBatch.Draw(Explo, exploRec, ExplosionSource[ArraySource], Color.White);
             PowerUpNumber++;
             RivalBatch.End();
             ShowPart[ArraySource] = false;

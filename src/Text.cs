@@ -37,7 +37,7 @@ namespace WindowsGame4
         public string StrLives;
         public int CorrectTick = 0;
         public int LevelUp = 0;
-        public Vector2 CorrecRec = new Vector2(300, 550);
+        public Vector2 CorrectRec = new Vector2(300, 550);
         public string EqualSign;
         public int Textcolortick = 0;
         public bool ColorToggle = false;
@@ -390,22 +390,22 @@ namespace WindowsGame4
         {
             // Fades 5 alpha per frame, so the text is gone after 51 frames; Clamp keeps the alpha
             // within 0-255. The caller must restore AlphaCorrect
-            // and CorrecRec.
+            // and CorrectRec.
             AlphaCorrect -= 5;
-            CorrecRec.Y -= 1;
+            CorrectRec.Y -= 1;
             // NonPremultiplied blending is needed because the colour carries straight alpha; with
             // the default state the fade would just darken.
             TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            TextBatch.DrawString(Font1, "Level Up!!!", CorrecRec, new Color(255, 216, 0, (int)MathHelper.Clamp(AlphaCorrect, 0, 255)));
+            TextBatch.DrawString(Font1, "Level Up!!!", CorrectRec, new Color(255, 216, 0, (int)MathHelper.Clamp(AlphaCorrect, 0, 255)));
             TextBatch.End();
         }
 
         public void Wrong(SpriteBatch TextBatch)
         {
             AlphaWrong -= 5;
-            CorrecRec.Y -= 1;
+            CorrectRec.Y -= 1;
             TextBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
-            TextBatch.DrawString(Font1, "Wrong!!!", CorrecRec, new Color(255, 255, 255, (int)MathHelper.Clamp(AlphaWrong, 0, 255)));
+            TextBatch.DrawString(Font1, "Wrong!!!", CorrectRec, new Color(255, 255, 255, (int)MathHelper.Clamp(AlphaWrong, 0, 255)));
             TextBatch.End();
         }
 
