@@ -285,8 +285,8 @@ namespace WindowsGame4
             // The trial state is read before the first frame's unlock checks use it.
             TrialMethod();
             // 333333 ticks is 33.3333 ms, at 10,000,000 ticks per second, which gives about 30
-            // updates per second. RunGameSpeed holds the same number.
-            TargetElapsedTime = TimeSpan.FromTicks(333333);
+            // updates per second.
+            TargetElapsedTime = TimeSpan.FromTicks(RunGameSpeed);
             SaveGameInst = new SaveGame();
             Oncominginst = new Oncoming();
     

@@ -624,11 +624,8 @@ namespace WindowsGame4
         public int randomiser(int t, int e, int p)
         {
             
-            int spreader;
-            Random Randler = new Random(p);
-            spreader = Randler.Next(t, e);
-
-            return spreader;
+            Random random = new Random(p);
+            return random.Next(t, e);
         }
         #endregion
         #region Geisha

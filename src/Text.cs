@@ -121,8 +121,7 @@ namespace WindowsGame4
                 TotalMulti = 1;
             }
                 // The cast truncates toward zero, so a score of 7 at 1.5 shows 10, not 11.
-                float FullScoreFloat1 = IntScore * TotalMulti;
-                FullScore = (int)FullScoreFloat1;
+                FullScore = (int)(IntScore * TotalMulti);
             StrScore = IntScore.ToString();
             StrHighScore = IntHighScore.ToString();
             StrWave = IntWave.ToString();
